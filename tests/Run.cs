@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -12,6 +14,21 @@ static class Run {
 		Player.start(width, height);
 	}
 
-	// The lines `show` prints for that name.
-	public static string[] show(string name){return Player.show(name).TrimEnd('\n').Split('\n');}
+	// What the program prints while the action runs.
+	public static string output(Action act){
+		TextWriter old = Console.Out;
+		StringWriter sw = new StringWriter();
+		Console.SetOut(sw);
+		try{act();}
+		finally{Console.SetOut(old);}
+		return sw.ToString();
+	}
+
+	// A button pressed, then the frames its wait and action take.
+	public static string press(string name,int frames = 12){
+		return output(() => {
+			Assert.True(Player.tap(name), name);
+			Player.frames(frames);
+		});
+	}
 }

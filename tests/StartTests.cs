@@ -7,7 +7,7 @@ public class StartTests {
 	public void firstStartSavesDefaultsAndShowsTitle(){
 		Run.fresh();
 
-		Assert.True(System.IO.File.ReadAllText("PlayerPrefs.txt").Contains("data_init 1"));
+		Assert.Contains("data_init 1", System.IO.File.ReadAllText("PlayerPrefs.txt"));
 		Assert.Equal(3, libSave.otherdGet(gmDat.OTHERD_SE));
 		Assert.Equal(3, libSave.otherdGet(gmDat.OTHERD_BGM));
 		Assert.False(gmDat.uiLeft());

@@ -140,7 +140,7 @@ public class ManagerSelect : gmManager
 			int tim = gmDat.pzlTimeGet (pno);
 			int mini = gmDat.GTIME_MINUTE (tim);
 			int seco = gmDat.GTIME_SECOND (tim);
-			int msec = gmDat.GTIME_MS (tim);
+			int msec = gmDat.GTIME_MS (tim) / 10;
 
 			// A stored time of 0 means not cleared. The lock is shown and the digits read 99:59.9
 			// as a placeholder.
@@ -155,8 +155,8 @@ public class ManagerSelect : gmManager
 			spr.chgImg(manga_o_time[i,1], 45 + (mini % 10));
 			spr.chgImg(manga_o_time[i,2], 45 + (seco / 10));
 			spr.chgImg(manga_o_time[i,3], 45 + (seco % 10));
-			// Only one millisecond digit is drawn, taken with % 10.
-			spr.chgImg(manga_o_time[i,4], 45 + (msec % 10));
+			// The tenths digit, as the play and result screens draw it.
+			spr.chgImg(manga_o_time[i,4], 45 + msec);
 
 		}
 	}

@@ -31,4 +31,20 @@ static class Run {
 			Player.frames(frames);
 		});
 	}
+
+	// The design position `show` gives the first object of that name.
+	public static float[] pos(string name){
+		string s = Player.show(name);
+		int a = s.IndexOf("pos=(") + 5;
+		string[] xy = s.Substring(a, s.IndexOf(')', a) - a).Split(',');
+		return new[]{float.Parse(xy[0]), float.Parse(xy[1])};
+	}
+
+	// The line `show` prints for the object at that path's end, such as manga_set3/sel_lock.
+	public static string line(string name,string path){
+		foreach(string l in Player.show(name).Split('\n')){
+			if(l.Contains(path + " ")){return l;}
+		}
+		return "";
+	}
 }

@@ -1597,6 +1597,8 @@ bool tempAreaNow(int pno, int qc)
 bool touchTempStart(CPoint tp)
 {
 	libGame.log("touch_temp " + tmp_page + " , " + libGame.logs_cp(tempPos(0)));
+	// 前のタッチのテンプレは持ち越さない
+	tmpsc_tno = -1;
 	for(int i=0;i<TMP_PICNUM;i++)
 	{
 		int ttp = tempPageN(i);

@@ -1,0 +1,175 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+public class PlayTests {
+
+	bool left;
+	float trayX { get { return left ? 48 : 592; } }
+	// Between two columns of the picture, so that a piece left there joins nothing.
+	float mid { get { return left ? 374 : 350; } }
+	// A piece is drawn this far above the finger that holds it.
+	const float LIFT = 110.4f;
+
+	// Where piece n belongs on the picture.
+	float[] goal(int n){
+		float gx = left ? 374 : 266;
+		return new[]{gx - 210 + n % 6 * 84, 110 + n / 6 * 92};
+	}
+
+	// Where piece n is drawn, and whether it lies in the tray.
+	static float[] at(int n){return Run.pos("piece_obj" + n);}
+	static bool inTray(int n){return Player.show("piece_obj" + n).Contains("piece_temp_area");}
+
+	// Starts puzzle 1 from the title, on the chosen hand side.
+	void startGame(bool hand_left){
+		left = hand_left;
+		Run.fresh();
+		libSave.otherdSet(gmDat.OTHERD_OPT_HAND_L, left ? 1 : 0);
+		Run.press("btn_start1", 80);
+		Run.press("btn_start2", 200);
+	}
+
+	// Scrolls the tray until piece n shows in the top slot (as far as it goes), then takes it
+	// sideways out onto the field.
+	void takeOut(int n){
+		float y = at(n)[1];
+		if(y != 384){
+			float from = y > 384 ? 784 : 384;
+			Player.drag(trayX, from, trayX, from - (y - 384), 10);
+			Player.frames(15);
+			y = at(n)[1];
+		}
+		Player.drag(trayX, y, mid, y, 10);
+		Player.frames(15);
+	}
+
+	// Takes piece n from the tray and drops it with its centre at x,y; returns what was printed.
+	string place(int n,float x,float y){
+		string o = Run.output(() => {
+			takeOut(n);
+			float[] p = at(n);
+			Player.drag(p[0], p[1], x, y + LIFT, 20);
+			Player.frames(15);
+		});
+		// The lock moves the group onto the picture before play goes on.
+		if(o.Contains("->2")){Player.frames(90);}
+		return o;
+	}
+
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void solvingThePuzzleRecordsTheTimeAndOpensTheResult(bool hand_left){
+		startGame(hand_left);
+		Assert.Contains(left ? "GO_UI_L/piece_temp_area" : "GO_UI_R/piece_temp_area", Player.show("piece_obj0"));
+
+		for(int k = 0; k < 48; k++){
+			int n = 0;
+			while(!inTray(n) || Math.Abs(at(n)[1] - 384) > 1){n++;}
+			float[] g = goal(n);
+			place(n, g[0], g[1]);
+		}
+		Player.frames(60);
+
+		Assert.Contains("active=True", Player.show("Result_Manager"));
+		Assert.True(gmDat.n_record);
+		Assert.True(gmDat.time > 0);
+		Assert.Equal(gmDat.time, gmDat.pzlTimeGet(1));
+		Assert.False(gmDat.contFlg());
+	}
+
+	[Fact]
+	public void piecesJoinWithinAQuarterPieceAndReturnIntoTheTray(){
+		startGame(false);
+		// A tray drag of 100 settles on one whole slot of 80.
+		int first = 0;
+		while(!inTray(first) || Math.Abs(at(first)[1] - 384) > 1){first++;}
+		Player.drag(592, 784, 592, 684, 10);
+		Player.frames(15);
+		Assert.Equal(304, at(first)[1]);
+
+		float[] g0 = goal(0);
+		place(0, g0[0], g0[1]);
+		Assert.Equal(g0, at(0));
+
+		// 20 of 21 to the right still joins, and the piece snaps into line.
+		string o = place(1, g0[0] + 84 + 20, g0[1]);
+		Assert.Contains("play p_kuttuku", o);
+		Assert.Equal(new[]{g0[0] + 84 + 20, g0[1]}, at(1));
+		Assert.Equal(new[]{g0[0] + 20, g0[1]}, at(0));
+
+		// 24 below is beyond the 23 of a quarter piece: it stays where dropped.
+		o = place(6, g0[0], g0[1] + 92 + 24);
+		Assert.DoesNotContain("p_kuttuku", o);
+		Assert.Equal(new[]{g0[0], g0[1] + 92 + 24}, at(6));
+
+		// The joined pair moves as one.
+		float[] p = at(1);
+		Player.drag(p[0], p[1], p[0] + 40, p[1] + 100 + LIFT, 20);
+		Player.frames(15);
+		Assert.Equal(new[]{g0[0] + 60, g0[1] + 100}, at(0));
+		Assert.Equal(new[]{g0[0] + 144, g0[1] + 100}, at(1));
+
+		// A pair is kept out of the tray; a lone piece dropped over it goes into the nearest slot.
+		Player.drag(g0[0] + 144, g0[1] + 100, 640, g0[1] + 100 + LIFT, 20);
+		Player.frames(15);
+		Assert.False(inTray(1));
+		Assert.True(at(1)[0] <= 544 - 42);
+		Player.drag(g0[0], g0[1] + 92 + 24, 600, 624 + LIFT, 20);
+		Player.frames(15);
+		Assert.True(inTray(6));
+		Assert.Equal(new[]{592f, 624f}, at(6));
+
+		// Held still in the tray, a piece lifts; let go there, it keeps its own slot.
+		int top = 0;
+		while(!inTray(top) || Math.Abs(at(top)[1] - 384) > 1){top++;}
+		o = Run.output(() => Player.drag(592, 384, 592, 384, 15));
+		Assert.Contains("p_touch", o);
+		Player.frames(15);
+		Assert.Equal(new[]{592f, 384f}, at(top));
+
+		// A press beside the tray after taking a piece takes nothing.
+		takeOut(top);
+		Player.drag(100, 384, 100, 384, 15);
+		Player.frames(15);
+		Assert.Equal(47 - 2, trayCount());
+	}
+
+	static int trayCount(){
+		int c = 0;
+		for(int n = 0; n < 48; n++){
+			if(inTray(n)){c++;}
+		}
+		return c;
+	}
+
+	[Fact]
+	public void theFourCornerGroupLocksOntoThePicture(){
+		startGame(false);
+		// Top row, right column and bottom row, off the picture by 10,30.
+		int[] path = {0, 1, 2, 3, 4, 5, 11, 17, 23, 29, 35, 41, 47, 46, 45, 44, 43, 42};
+		string o = "";
+		foreach(int n in path){
+			float[] g = goal(n);
+			o = place(n, g[0] + 10, g[1] + 30);
+		}
+		Assert.Contains("st_chg 1->2", o);
+		foreach(int n in path){Assert.Equal(goal(n), at(n));}
+
+		// A piece joined to it locks too; the locked group can't be taken and lies behind the rest.
+		float[] g6 = goal(6);
+		place(6, g6[0] + 5, g6[1]);
+		Assert.Equal(g6, at(6));
+		Player.drag(g6[0], g6[1], 300, 500, 10);
+		Player.frames(15);
+		Assert.Equal(g6, at(6));
+
+		float[] g20 = goal(20);
+		place(20, g20[0] + 42, g20[1] + 46);
+		Transform loose = GameObject.Find("piece_obj20").transform;
+		Assert.True(GameObject.Find("piece_obj6").transform.GetSiblingIndex() < loose.GetSiblingIndex());
+		Assert.True(GameObject.Find("piece_obj0").transform.GetSiblingIndex() < loose.GetSiblingIndex());
+	}
+
+}

@@ -602,7 +602,8 @@ void gobjLRSet(bool left, bool first=false)
 		scr_temp_q = new libScroll(
 			CRect.changer(new Vector3(rs - 59*2, -52*2), 166, 512),
 			new CPoint(0f, tempSize().y * (PIECE_N_MAX - TMP_PICNUM)),
-			new CPoint(0f, 0),
+			// 再開時は保存したページから
+			new CPoint(0f, -tmp_page * tempSize().y),
 			new CPoint(0f, tempSize().y)
 		);
 	}
@@ -929,6 +930,9 @@ void gameInit()
 		pieceLoad();
 		
 		picTempPiece();
+
+		// 最初の盤面もオートセーブしておく
+		contdSave();
 	}
 
 }

@@ -172,4 +172,116 @@ public class PlayTests {
 		Assert.True(GameObject.Find("piece_obj0").transform.GetSiblingIndex() < loose.GetSiblingIndex());
 	}
 
+	// The five timer digits as drawn, or as they should read for t frames.
+	string timer(){
+		string s = "";
+		for(int i = 1; i <= 5; i++){
+			string l = Run.line("font1_tim" + i, (left ? "GO_UI_L" : "GO_UI_R") + "/font1_tim" + i);
+			s += l.Substring(l.IndexOf("sprite=") + 7).Split(' ')[0] + " ";
+		}
+		return s;
+	}
+	static string timer(int t){
+		int[] d = {gmDat.GTIME_MINUTE(t) / 10, gmDat.GTIME_MINUTE(t) % 10, gmDat.GTIME_SECOND(t) / 10, gmDat.GTIME_SECOND(t) % 10, gmDat.GTIME_MS(t) / 10};
+		string s = "";
+		foreach(int n in d){s += "font1_" + n + " ";}
+		return s;
+	}
+
+	[Fact]
+	public void pauseMenuStopsTheTimerAndChangesSettingsLive(){
+		startGame(false);
+		takeOut(0);
+		Player.frames(70);
+		Run.press("btn_menu", 30);
+		Assert.Contains("active=True", Player.show("pause_set"));
+		Assert.Contains("alpha=0.5", Player.show("btn_hidden"));
+		string t = timer();
+		Player.frames(120);
+		Assert.Equal(t, timer());
+
+		Run.press("btn_next2");
+		Assert.Contains("sprite=font3_4", Run.line("font_vol2", "pause_set/font_vol2"));
+		Assert.Equal(0.8f, libSingle<libSound>.Instance.GetComponent<AudioSource>().volume);
+
+		// The hand side switches at once: the tray and the field move over.
+		float x0 = at(0)[0];
+		Run.press("btn_hand_l");
+		left = true;
+		Assert.Equal(x0 + 100, at(0)[0]);
+		Assert.Contains("GO_UI_L/piece_temp_area", Player.show("piece_obj1") + Player.show("piece_obj2"));
+		Assert.Contains("active=True", Run.line("btn_menu", "GO_UI_L/btn_menu"));
+
+		Player.back();
+		Player.frames(30);
+		Assert.Contains("active=False", Player.show("pause_set"));
+		t = timer();
+		Player.frames(70);
+		Assert.NotEqual(t, timer());
+
+		// With two loose pieces on the field, the hide button comes alive.
+		takeOut(1);
+		Player.back();
+		Player.frames(30);
+		Assert.Contains("alpha=1", Player.show("btn_hidden"));
+		Assert.Contains("name = piece_obj", Run.press("btn_hidden"));
+		Run.press("btn_backp", 30);
+
+		// Reselect and restart leave the game and forget the resume flag.
+		Player.pause();
+		Assert.True(gmDat.contFlg());
+		Run.press("btn_menu", 30);
+		Run.press("btn_restart", 60);
+		Assert.False(gmDat.contFlg());
+		Assert.True(inTray(0) && inTray(1));
+		Player.frames(150);
+		Player.pause();
+		Run.press("btn_menu", 30);
+		Run.press("btn_reselect", 60);
+		Assert.False(gmDat.contFlg());
+		Assert.Contains("active=True", Player.show("Select_Manager"));
+	}
+
+	[Fact]
+	public void theGameResumesAfterItWasSentToTheBackground(){
+		Run.fresh();
+		Run.press("btn_start1", 80);
+		Run.press("btn_next2", 30);
+		Run.press("btn_start2", 200);
+		left = false;
+		float[] g = goal(7);
+		place(7, g[0], g[1]);
+		g = goal(8);
+		place(8, g[0], g[1]);
+		takeOut(20);
+		Player.frames(30);
+		string[] before = new string[48];
+		for(int n = 0; n < 48; n++){before[n] = Player.show("piece_obj" + n).Replace(".6,", ",").Replace(".6)", ")");}
+		int saved = libSave.otherdGet(gmDat.OTHERD_CONT_GTIME);
+
+		Player.pause();
+		Player.start();
+		Player.frame();
+		Assert.Contains("active=True", Player.show("Game_Manager"));
+		Assert.Equal(1, gmDat.qno);
+		Assert.False(gmDat.contFlg());
+		Assert.Contains("active=False", Player.show("GO_eft_start_R"));
+		for(int n = 0; n < 48; n++){Assert.Equal(before[n], Player.show("piece_obj" + n));}
+		// Digits that never changed keep the scene's own sprite, which placeholders lack.
+		Assert.EndsWith(timer().Substring(4), timer(saved + 1));
+
+		// The next start shows the title again.
+		Player.start();
+		Assert.Contains("active=True", Player.show("TItle_Manager"));
+	}
+
+	[Fact]
+	public void aGameSentToTheBackgroundBeforeAnyMoveResumesWithAFullTray(){
+		startGame(false);
+		Player.pause();
+		Player.start();
+		Player.frame();
+		for(int n = 0; n < 48; n++){Assert.True(inTray(n));}
+	}
+
 }

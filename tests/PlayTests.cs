@@ -1,61 +1,9 @@
 using System;
 using UnityEngine;
 using Xunit;
+using static Board;
 
 public class PlayTests {
-
-	bool left;
-	float trayX { get { return left ? 48 : 592; } }
-	// Between two columns of the picture, so that a piece left there joins nothing.
-	float mid { get { return left ? 374 : 350; } }
-	// A piece is drawn this far above the finger that holds it.
-	const float LIFT = 110.4f;
-
-	// Where piece n belongs on the picture.
-	float[] goal(int n){
-		float gx = left ? 374 : 266;
-		return new[]{gx - 210 + n % 6 * 84, 110 + n / 6 * 92};
-	}
-
-	// Where piece n is drawn, and whether it lies in the tray.
-	static float[] at(int n){return Run.pos("piece_obj" + n);}
-	static bool inTray(int n){return Player.show("piece_obj" + n).Contains("piece_temp_area");}
-
-	// Starts puzzle 1 from the title, on the chosen hand side.
-	void startGame(bool hand_left){
-		left = hand_left;
-		Run.fresh();
-		libSave.otherdSet(gmDat.OTHERD_OPT_HAND_L, left ? 1 : 0);
-		Run.press("btn_start1", 80);
-		Run.press("btn_start2", 200);
-	}
-
-	// Scrolls the tray until piece n shows in the top slot (as far as it goes), then takes it
-	// sideways out onto the field.
-	void takeOut(int n){
-		float y = at(n)[1];
-		if(y != 384){
-			float from = y > 384 ? 784 : 384;
-			Player.drag(trayX, from, trayX, from - (y - 384), 10);
-			Player.frames(15);
-			y = at(n)[1];
-		}
-		Player.drag(trayX, y, mid, y, 10);
-		Player.frames(15);
-	}
-
-	// Takes piece n from the tray and drops it with its centre at x,y; returns what was printed.
-	string place(int n,float x,float y){
-		string o = Run.output(() => {
-			takeOut(n);
-			float[] p = at(n);
-			Player.drag(p[0], p[1], x, y + LIFT, 20);
-			Player.frames(15);
-		});
-		// The lock moves the group onto the picture before play goes on.
-		if(o.Contains("->2")){Player.frames(90);}
-		return o;
-	}
 
 	[Theory]
 	[InlineData(false)]
@@ -64,13 +12,7 @@ public class PlayTests {
 		startGame(hand_left);
 		Assert.Contains(left ? "GO_UI_L/piece_temp_area" : "GO_UI_R/piece_temp_area", Player.show("piece_obj0"));
 
-		for(int k = 0; k < 48; k++){
-			int n = 0;
-			while(!inTray(n) || Math.Abs(at(n)[1] - 384) > 1){n++;}
-			float[] g = goal(n);
-			place(n, g[0], g[1]);
-		}
-		Player.frames(60);
+		solve();
 
 		Assert.Contains("active=True", Player.show("Result_Manager"));
 		Assert.True(gmDat.n_record);
@@ -173,7 +115,7 @@ public class PlayTests {
 	}
 
 	// The five timer digits as drawn, or as they should read for t frames.
-	string timer(){
+	static string timer(){
 		string s = "";
 		for(int i = 1; i <= 5; i++){
 			string l = Run.line("font1_tim" + i, (left ? "GO_UI_L" : "GO_UI_R") + "/font1_tim" + i);

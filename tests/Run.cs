@@ -21,6 +21,7 @@ static class Run {
 		Console.SetOut(sw);
 		try{act();}
 		finally{Console.SetOut(old);}
+		old.Write(sw.ToString());
 		return sw.ToString();
 	}
 

@@ -39,7 +39,7 @@ public class MenuTests {
 	public void optionLevelsStopAtLimitsAndSurviveARestart(){
 		Run.fresh();
 		Run.press("btn_option", 80);
-		AudioSource bgm = libSingle<libSound>.Instance.GetComponent<AudioSource>();
+		AudioSource bgm = libSingle<libSound>.Instance.gameObject.GetComponent<AudioSource>();
 
 		Run.press("btn_next1");
 		Run.press("btn_next1");
@@ -72,7 +72,7 @@ public class MenuTests {
 		Assert.Contains("sprite=font3_4", Player.show("font_vol1"));
 		Assert.Contains("sprite=font3_0", Player.show("font_vol2"));
 		Assert.Contains("active=True", Player.show("opt_check_l"));
-		Assert.Equal(0f, libSingle<libSound>.Instance.GetComponent<AudioSource>().volume);
+		Assert.Equal(0f, libSingle<libSound>.Instance.gameObject.GetComponent<AudioSource>().volume);
 
 		Assert.Contains("play back", Run.press("btn_back1", 50));
 		Assert.Contains("active=True", Player.show("TItle_Manager"));

@@ -144,7 +144,7 @@ public class PlayTests {
 
 		Run.press("btn_next2");
 		Assert.Contains("sprite=font3_4", Run.line("font_vol2", "pause_set/font_vol2"));
-		Assert.Equal(0.8f, libSingle<libSound>.Instance.GetComponent<AudioSource>().volume);
+		Assert.Equal(0.8f, libSingle<libSound>.Instance.gameObject.GetComponent<AudioSource>().volume);
 
 		// The hand side switches at once: the tray and the field move over.
 		float x0 = at(0)[0];

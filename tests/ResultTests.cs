@@ -29,7 +29,7 @@ public class ResultTests {
 		o = Run.press("btn_share", 40);
 		Assert.DoesNotContain("OpenURL", o);
 		Assert.Contains("play success volume 0.6", o);
-		Assert.Equal(0.6f, libSingle<libSound>.Instance.GetComponent<AudioSource>().volume);
+		Assert.Equal(0.6f, libSingle<libSound>.Instance.gameObject.GetComponent<AudioSource>().volume);
 
 		int t = gmDat.time;
 		Assert.Equal(t, gmDat.pzlTimeGet(77));

@@ -8,10 +8,7 @@ using GoogleMobileAds.Common;
 namespace GoogleMobileAds.Api {
 
 	public class AdSize {
-		public static readonly AdSize Banner = new AdSize(320, 50);
-		public int Width { get; }
-		public int Height { get; }
-		public AdSize(int width,int height){Width = width; Height = height;}
+		public static readonly AdSize Banner = new AdSize();
 	}
 
 	public class AdRequest {
@@ -20,9 +17,7 @@ namespace GoogleMobileAds.Api {
 		}
 	}
 
-	public class AdFailedToLoadEventArgs : EventArgs {
-		public string Message { get; set; }
-	}
+	public class AdFailedToLoadEventArgs : EventArgs {}
 
 	public class CustomNativeEventArgs : EventArgs {}
 

@@ -13,7 +13,6 @@ namespace UnityEngine {
 	[AttributeUsage(AttributeTargets.Method)]
 	public class RuntimeInitializeOnLoadMethodAttribute : Attribute {
 		public RuntimeInitializeLoadType loadType;
-		public RuntimeInitializeOnLoadMethodAttribute(){loadType = RuntimeInitializeLoadType.AfterSceneLoad;}
 		public RuntimeInitializeOnLoadMethodAttribute(RuntimeInitializeLoadType type){loadType = type;}
 	}
 

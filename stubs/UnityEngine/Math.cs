@@ -6,7 +6,6 @@ namespace UnityEngine {
 		public float y;
 		public Vector2(float x,float y){this.x = x; this.y = y;}
 		public static implicit operator Vector3(Vector2 v){return new Vector3(v.x, v.y);}
-		public override string ToString(){return "(" + x + ", " + y + ")";}
 	}
 
 	public struct Vector3 {
@@ -21,7 +20,6 @@ namespace UnityEngine {
 		public static Vector3 operator -(Vector3 a,Vector3 b){return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);}
 		public static Vector3 LerpUnclamped(Vector3 a,Vector3 b,float t){return new Vector3(a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t, a.z + (b.z - a.z) * t);}
 		public static implicit operator Vector2(Vector3 v){return new Vector2(v.x, v.y);}
-		public override string ToString(){return "(" + x + ", " + y + ", " + z + ")";}
 	}
 
 	public struct Color {

@@ -67,10 +67,11 @@ namespace GoogleMobileAds.Common {
 		bool loaded;
 
 		public event EventHandler<EventArgs> OnAdLoaded;
-		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
 		public event EventHandler<EventArgs> OnAdOpening;
 		public event EventHandler<EventArgs> OnAdClosed;
-		public event EventHandler<EventArgs> OnAdLeavingApplication;
+		// A load never fails and no ad leaves the app here.
+		public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad { add {} remove {} }
+		public event EventHandler<EventArgs> OnAdLeavingApplication { add {} remove {} }
 
 		public void Initialize(string appId){Console.WriteLine("ads: initialize " + appId);}
 

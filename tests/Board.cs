@@ -26,9 +26,18 @@ static class Board {
 		left = hand_left;
 		Run.fresh();
 		libSave.otherdSet(gmDat.OTHERD_OPT_HAND_L, left ? 1 : 0);
+		startPuzzle();
+	}
+
+	// Starts the puzzle on the select page reached by the given arrow press.
+	public static void startPuzzle(string arrow = null){
 		Run.press("btn_start1", 80);
+		if(arrow != null){Run.press(arrow, 30);}
 		Run.press("btn_start2", 200);
 	}
+
+	// The sprite of a game or result UI object on the side in use.
+	public static string uiSprite(string name){return Run.sprite(name, (left ? "GO_UI_L/" : "GO_UI_R/") + name);}
 
 	// Scrolls the tray until piece n shows in the top slot (as far as it goes), then takes it
 	// sideways out onto the field.
@@ -57,8 +66,8 @@ static class Board {
 		return o;
 	}
 
-	// Takes each piece from the top of the tray and drops it where it belongs, until the result
-	// screen opens.
+	// Takes each piece from the top of the tray and drops it where it belongs, then returns on the
+	// frame after the result screen opens, when it has set itself up.
 	public static void solve(){
 		for(int k = 0; k < 48; k++){
 			int n = 0;
@@ -66,7 +75,8 @@ static class Board {
 			float[] g = goal(n);
 			place(n, g[0], g[1]);
 		}
-		Player.frames(60);
+		for(int f = 0; f < 300 && Player.show("Result_Manager").StartsWith("no object"); f++){Player.frame();}
+		Player.frame();
 	}
 
 }

@@ -117,10 +117,7 @@ public class PlayTests {
 	// The five timer digits as drawn, or as they should read for t frames.
 	static string timer(){
 		string s = "";
-		for(int i = 1; i <= 5; i++){
-			string l = Run.line("font1_tim" + i, (left ? "GO_UI_L" : "GO_UI_R") + "/font1_tim" + i);
-			s += l.Substring(l.IndexOf("sprite=") + 7).Split(' ')[0] + " ";
-		}
+		for(int i = 1; i <= 5; i++){s += uiSprite("font1_tim" + i) + " ";}
 		return s;
 	}
 	static string timer(int t){
@@ -187,10 +184,8 @@ public class PlayTests {
 	[Fact]
 	public void theGameResumesAfterItWasSentToTheBackground(){
 		Run.fresh();
-		Run.press("btn_start1", 80);
-		Run.press("btn_next2", 30);
-		Run.press("btn_start2", 200);
 		left = false;
+		startPuzzle("btn_next2");
 		float[] g = goal(7);
 		place(7, g[0], g[1]);
 		g = goal(8);
@@ -203,14 +198,15 @@ public class PlayTests {
 
 		Player.pause();
 		Player.start();
-		Player.frame();
+		// The tray glides onto its saved page in 0.1 s.
+		Player.frames(10);
 		Assert.Contains("active=True", Player.show("Game_Manager"));
 		Assert.Equal(1, gmDat.qno);
 		Assert.False(gmDat.contFlg());
 		Assert.Contains("active=False", Player.show("GO_eft_start_R"));
 		for(int n = 0; n < 48; n++){Assert.Equal(before[n], Player.show("piece_obj" + n));}
 		// Digits that never changed keep the scene's own sprite, which placeholders lack.
-		Assert.EndsWith(timer().Substring(4), timer(saved + 1));
+		Assert.EndsWith(timer().Substring(4), timer(saved + 10));
 
 		// The next start shows the title again.
 		Player.start();

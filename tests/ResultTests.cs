@@ -4,18 +4,6 @@ using static Board;
 
 public class ResultTests {
 
-	// Starts the puzzle on the select page reached by the given arrow presses.
-	static void startPuzzle(string arrow = null){
-		Run.press("btn_start1", 80);
-		if(arrow != null){Run.press(arrow, 30);}
-		Run.press("btn_start2", 200);
-	}
-
-	static string sprite(string name){
-		string l = Run.line(name, (left ? "GO_UI_L/" : "GO_UI_R/") + name);
-		return l.Substring(l.IndexOf("sprite=") + 7).Split(' ')[0];
-	}
-
 	[Fact]
 	public void resultShowsTheRecordSharesScrollsAndPlaysTheNextPuzzle(){
 		Run.fresh();
@@ -26,17 +14,17 @@ public class ResultTests {
 		Assert.Contains("AudioSource bgm volume 0\n", o);
 
 		// Input waits for the white fade.
-		o = Run.press("btn_share", 40);
+		o = Run.press("btn_share", 60);
 		Assert.DoesNotContain("OpenURL", o);
 		Assert.Contains("play success volume 0.6", o);
 		Assert.Equal(0.6f, libSingle<libSound>.Instance.gameObject.GetComponent<AudioSource>().volume);
 
 		int t = gmDat.time;
 		Assert.Equal(t, gmDat.pzlTimeGet(77));
-		Assert.Equal("font2_7", sprite("font2_num1"));
-		Assert.Equal("font2_7", sprite("font2_num2"));
-		Assert.Equal("font1_" + gmDat.GTIME_SECOND(t) % 10, sprite("font1_tim4"));
-		Assert.Equal("font1_" + gmDat.GTIME_MS(t) / 10, sprite("font1_tim5"));
+		Assert.Equal("font2_7", uiSprite("font2_num1"));
+		Assert.Equal("font2_7", uiSprite("font2_num2"));
+		Assert.Equal("font1_" + gmDat.GTIME_SECOND(t) % 10, uiSprite("font1_tim4"));
+		Assert.Equal("font1_" + gmDat.GTIME_MS(t) / 10, uiSprite("font1_tim5"));
 		Assert.Contains("active=True", Player.show("res_com_newrecord"));
 		Assert.Contains("sprite=manga77_1", Player.show("manga_1"));
 		Assert.Contains("sprite=manga77_2", Player.show("manga_2"));

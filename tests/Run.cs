@@ -41,6 +41,12 @@ static class Run {
 		return new[]{float.Parse(xy[0]), float.Parse(xy[1])};
 	}
 
+	// The sprite drawn by the object at that path's end.
+	public static string sprite(string name,string path){
+		string l = line(name, path);
+		return l.Substring(l.IndexOf("sprite=") + 7).Split(' ')[0];
+	}
+
 	// The line `show` prints for the object at that path's end, such as manga_set3/sel_lock.
 	public static string line(string name,string path){
 		foreach(string l in Player.show(name).Split('\n')){

@@ -7,8 +7,7 @@ public class SelectTests {
 	static string middle(){
 		string s = "";
 		foreach(string nm in new[]{"font2_num1", "font2_num2", "font1_tim1", "font1_tim2", "font1_tim3", "font1_tim4", "font1_tim5"}){
-			string l = Run.line(nm, "manga_set3/" + nm);
-			s += l.Substring(l.IndexOf("sprite=") + 13, 1);
+			s += Run.sprite(nm, "manga_set3/" + nm).Substring(6, 1);
 		}
 		return s;
 	}

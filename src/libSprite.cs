@@ -74,8 +74,10 @@ public class libSprite {
 		for(int i=0;i<mst_max;i++) {
 			if(spr[i]==null) return i;
 		}
-		// When every slot is taken, the last slot is returned and pushing into it replaces what it
-		// holds.
+		// When every slot is taken, the last slot's sprite and its names are deleted, so the push
+		// replaces what it held.
+		Object.Destroy(spr[mst_max-1]);
+		foreach(string k in new List<string>(name.Keys)) if(name[k]==mst_max-1) name.Remove(k);
 		return mst_max-1;
 	}
 

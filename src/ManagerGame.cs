@@ -534,7 +534,7 @@ void pieceLoad()
 	for (int p_cnt = 0; p_cnt < PIECE_N_MAX; p_cnt++)
 	{
 		//マンガ表示のためのオブジェクトを作る
-		piece_obj[p_cnt] = Instantiate(Resources.Load<GameObject>("Prefabs/piece_mask")) as GameObject;
+		piece_obj[p_cnt] = Instantiate(Resources.Load<GameObject>("Prefabs/piece_mask"));
 		piece_obj[p_cnt].name = "piece_obj" + p_cnt;
 		piece_obj[p_cnt].transform.SetParent(p_area_set[PARENT_TEMP]);
 
@@ -613,7 +613,7 @@ void gobjLRSet(bool left, bool first=false)
 	{
 		tmp_t = libSprite.searchObj("GO_UI_R", parentT()).transform;
 		tmp_t.localPosition = 
-				new Vector3((float)(libGame.pHR() - libGame.mst_width), 0);
+				new Vector3(libGame.pHR() - libGame.mst_width, 0);
 		libSprite.searchObj("GO_UI_L", parentT()).SetActive(false);
 
 		scr_temp_q.setArea(CRect.changer(
@@ -623,7 +623,7 @@ void gobjLRSet(bool left, bool first=false)
 	{
 		tmp_t = libSprite.searchObj("GO_UI_L", parentT()).transform;
 		tmp_t.localPosition = 
-				new Vector3((float)(libGame.pHL()), 0);
+				new Vector3(libGame.pHL(), 0);
 		libSprite.searchObj("GO_UI_R", parentT()).SetActive(false);
 
 		scr_temp_q.setArea(CRect.changer(
@@ -781,7 +781,7 @@ void gameInit()
 	for (int i = 0; i < PIECE_N_MAX; i++)
 	{
 		piece_efc[i] = Instantiate(
-			Resources.Load<GameObject>("Prefab/ply_select")) as GameObject;
+			Resources.Load<GameObject>("Prefab/ply_select"));
 		piece_efc[i].name = "piece_efc" + i;
 		piece_efc[i].transform.SetParent(piece_efc_area);
 		piece_efc[i].transform.localScale = Vector3.one;
@@ -1005,10 +1005,9 @@ CPoint tempPos(int n)
 {
 	int tmp_w = 48*2;
 	int tmp_h = (int)tempSize().y;
-	float adkyori = 0;
 
 	return new CPoint(tempPx() + ((gmDat.uiLeft())? -tmp_w/2 : tmp_w/2),
-			  344 + tmp_h/2 + n * tmp_h + adkyori);
+			  344 + tmp_h/2 + n * tmp_h);
 }
 
 CPoint tempPicPos(int n)
@@ -1526,8 +1525,6 @@ void tempPush(int no, CPoint pos)
 	int dis, tmpsele = -1;
 	// 最小は999
 	int tmp_dis = 999;
-	// 選んでいるテンプレート
-	int tmptnum = -1;
 
 	for(int i=0;i<6;i++)
 	{
@@ -1546,13 +1543,8 @@ void tempPush(int no, CPoint pos)
 		}
 	}
 
-	if(tmpsele != -1 && tmptnum != tmpsele)
-	{
-		tmptnum = tmpsele;
-	}
-
 	// テンプレートに追加
-	tempPlus(no, tmptnum);
+	tempPlus(no, tmpsele);
 }
 
 //はずす
@@ -1733,7 +1725,7 @@ void getActPiece(CPoint tp, bool tempact = false)
 		if(pzl_qc[i] == act_qc)
 		{
 			// 位置を上に
-			pzl_pos[i].y -= ((float)PIECE_SIZE_H * 1.2f);
+			pzl_pos[i].y -= (PIECE_SIZE_H * 1.2f);
 		}
 	}
 

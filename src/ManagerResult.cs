@@ -101,7 +101,7 @@ public class ManagerResult : gmManager
 		namimage.sprite = Resources.Load<Sprite> (gmDat.mangaName (qno));
 		namimage.SetNativeSize ();
 
-		float mpx = gmDat.uiLeft() ? (float)(50) : (float)(-50);
+		float mpx = gmDat.uiLeft() ? 50 : -50;
 
 		libSprite.chgPos (libSprite.searchObj ("manga_scroll_pos", ui_tra, false), new CPoint(mpx, 0));
 		// The comic scroll area is 512 by 1200 at the panel's x offset, with y limits of 800 and

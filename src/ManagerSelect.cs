@@ -91,7 +91,7 @@ public class ManagerSelect : gmManager
 		pic_big_size = false;
 		mbig_ui_set = libSprite.searchObj ("uiset_big", parentT (), true);
 		// The enlarged-view buttons sit 56 above the pHD edge.
-		libSprite.chgPos (libSprite.searchObj ("uiset_btn", mbig_ui_set.transform, true), CPoint.center (320, (int)libGame.pHD () - 56));
+		libSprite.chgPos (libSprite.searchObj ("uiset_btn", mbig_ui_set.transform, true), CPoint.center (320, libGame.pHD () - 56));
 		mbig_manga_img1 = libSprite.searchObj ("b_manga_1", mbig_ui_set.transform, false).GetComponent<Image> ();
 		mbig_manga_img2 = libSprite.searchObj ("b_manga_2", mbig_ui_set.transform, false).GetComponent<Image> ();
 		scr_manga = new libScroll (CRect.changer (new Vector3 (0, 0, 0), 512, 960), new CPoint (0, 800), new CPoint (0, 0));

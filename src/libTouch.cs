@@ -53,7 +53,7 @@ public static class libTouch
 			}
 			return Vector3.zero;	
 		} else {
-			if(Input.touchCount > 0) return (Vector3)Input.GetTouch(0).position;
+			if(Input.touchCount > 0) return Input.GetTouch(0).position;
 			return Vector3.zero;
 		}
 	}
@@ -83,7 +83,7 @@ public static class libTouch
 			}
 			return Vector3.zero;	
 		} else {
-			if(Input.touchCount > 0) return (Vector3)Input.GetTouch(0).deltaPosition;
+			if(Input.touchCount > 0) return Input.GetTouch(0).deltaPosition;
 			return Vector3.zero;
 		}
 	}

@@ -158,8 +158,8 @@ public	override	void startEx()
 	Transform tmp_t;
 	tmp_t = parent_set_pause.transform;
 
-	spr.chgImg(se_num_obj = libSprite.searchObj("font_vol1", tmp_t), 65);
-	spr.chgImg(bgm_num_obj = libSprite.searchObj("font_vol2", tmp_t), 65);
+	spr.chgImg(se_num_obj = libSprite.searchObj("font_vol1", tmp_t), ListSA.GAMEPARTS_FONT3_0);
+	spr.chgImg(bgm_num_obj = libSprite.searchObj("font_vol2", tmp_t), ListSA.GAMEPARTS_FONT3_0);
 	hand_l_obj = libSprite.searchObj("opt_check_l", tmp_t, true);
 	hand_r_obj = libSprite.searchObj("opt_check_r", tmp_t, true);
 
@@ -495,8 +495,8 @@ void picOpt()
 		(btnFlg(GAME_BTN.bgm_right))? 1f : 0.5f
 	);
 	// 数値
-	spr.chgImg(se_num_obj, 65 + libSave.otherdGet(gmDat.OTHERD_SE));
-	spr.chgImg(bgm_num_obj, 65 + libSave.otherdGet(gmDat.OTHERD_BGM));
+	spr.chgImg(se_num_obj, ListSA.GAMEPARTS_FONT3_0 + libSave.otherdGet(gmDat.OTHERD_SE));
+	spr.chgImg(bgm_num_obj, ListSA.GAMEPARTS_FONT3_0 + libSave.otherdGet(gmDat.OTHERD_BGM));
 	// チェック
 	if(libSave.otherdGet(gmDat.OTHERD_OPT_HAND_L) > 0)
 	{
@@ -659,8 +659,8 @@ void gobjLRSet(bool left, bool first=false)
 	}
 
 	// 右上の数値
-	spr.chgImg(libSprite.searchObj("font2_num1", tmp_t), 55 + gm_qno / 10 % 10);
-	spr.chgImg(libSprite.searchObj("font2_num2", tmp_t), 55 + gm_qno % 10);
+	spr.chgImg(libSprite.searchObj("font2_num1", tmp_t), ListSA.GAMEPARTS_FONT2_0 + gm_qno / 10 % 10);
+	spr.chgImg(libSprite.searchObj("font2_num2", tmp_t), ListSA.GAMEPARTS_FONT2_0 + gm_qno % 10);
 
 	//経過時間
 	time_obj[0] = libSprite.searchObj("font1_tim1", tmp_t);
@@ -955,8 +955,8 @@ CPoint goalPos(int n)
 	CPoint gp = goalPos();
 	// Cell n is drawn at an offset from the picture centre: column n % 6 steps 84 and row n / 6
 	// steps 92. For example, n = 7 gives (gp.x - 126, gp.y - 230).
-	return new CPoint(gp.x - 210 + (n % 6) * PIECE_SIZE_W, 
-			  gp.y - 322 + (n / 6) * PIECE_SIZE_H);
+	return new CPoint(gp.x - 210 + (n % PIECE_N_W) * PIECE_SIZE_W, 
+			  gp.y - 322 + (n / PIECE_N_W) * PIECE_SIZE_H);
 }
 
 //////////////////////////////////////////////////////////////////////////////////////////////
@@ -1465,13 +1465,13 @@ void tempMaxRefresh()
 {
 	// With 6 tray slots showing, tmp_pmax is the number of scroll positions. For example, 10
 	// pieces in the tray give 5.
-	tmp_pmax = tmp_num - 6 + 1;
+	tmp_pmax = tmp_num - TMP_PICNUM + 1;
 	libGame.log("tmax:" + tmp_pmax + "," + tmp_num);
 	if(scr_temp_q != null)
 	{
 		// This is the number of rows that can be scrolled. It is 0 once the tray holds 6 or fewer
 		// pieces.
-		int t_max = tmp_num - 6;
+		int t_max = tmp_num - TMP_PICNUM;
 		if(t_max < 0)
 		{
 			t_max = 0;
@@ -1526,7 +1526,7 @@ void tempPush(int no, CPoint pos)
 	// 最小は999
 	int tmp_dis = 999;
 
-	for(int i=0;i<6;i++)
+	for(int i=0;i<TMP_PICNUM;i++)
 	{
 		tmp_rc = tempRect(i);
 
@@ -2249,23 +2249,23 @@ void picTime(int t)
 	int dp_m = gmDat.GTIME_MS(t)/10;
 	if(ps_mn != dp_mn)
 	{
-		spr.chgImg(time_obj[0], 45 + dp_mn / 10);
+		spr.chgImg(time_obj[0], ListSA.GAMEPARTS_FONT1_0 + dp_mn / 10);
 	}
 	if(ps_mn != dp_mn)
 	{
-		spr.chgImg(time_obj[1], 45 + dp_mn % 10);
+		spr.chgImg(time_obj[1], ListSA.GAMEPARTS_FONT1_0 + dp_mn % 10);
 	}
 	if(ps_s != dp_s)
 	{
-		spr.chgImg(time_obj[2], 45 + dp_s / 10);
+		spr.chgImg(time_obj[2], ListSA.GAMEPARTS_FONT1_0 + dp_s / 10);
 	}
 	if(ps_s != dp_s)
 	{
-		spr.chgImg(time_obj[3], 45 + dp_s % 10);
+		spr.chgImg(time_obj[3], ListSA.GAMEPARTS_FONT1_0 + dp_s % 10);
 	}
 	if(ps_m != dp_m)
 	{
-		spr.chgImg(time_obj[4], 45 + dp_m);
+		spr.chgImg(time_obj[4], ListSA.GAMEPARTS_FONT1_0 + dp_m);
 	}
 
 	// 上書き

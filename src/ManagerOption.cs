@@ -40,8 +40,8 @@ public class ManagerOption : gmManager
 
 		spr = new libSprite("img/gameparts", 64, parentT (), false);
 
-		spr.chgImg (se_num_obj = GameObject.Find ("font_vol1"), 65);
-		spr.chgImg (bgm_num_obj = GameObject.Find ("font_vol2"), 65);
+		spr.chgImg (se_num_obj = GameObject.Find ("font_vol1"), ListSA.GAMEPARTS_FONT3_0);
+		spr.chgImg (bgm_num_obj = GameObject.Find ("font_vol2"), ListSA.GAMEPARTS_FONT3_0);
 		hand_l_obj = GameObject.Find ("opt_check_l");
 		hand_r_obj = GameObject.Find ("opt_check_r");
 
@@ -116,8 +116,8 @@ public class ManagerOption : gmManager
 		libSprite.chgAlpha (btn_obj (OPTION_BTN.bgm_left), btnFlg (OPTION_BTN.bgm_left) ? 1.0f : 0.5f);
 		libSprite.chgAlpha (btn_obj (OPTION_BTN.bgm_right), btnFlg (OPTION_BTN.bgm_right) ? 1.0f : 0.5f);
 
-		spr.chgImg (se_num_obj, 65 + libSave.otherdGet(gmDat.OTHERD_SE));
-		spr.chgImg (bgm_num_obj, 65 + libSave.otherdGet(gmDat.OTHERD_BGM));
+		spr.chgImg (se_num_obj, ListSA.GAMEPARTS_FONT3_0 + libSave.otherdGet(gmDat.OTHERD_SE));
+		spr.chgImg (bgm_num_obj, ListSA.GAMEPARTS_FONT3_0 + libSave.otherdGet(gmDat.OTHERD_BGM));
 		// Any stored value above zero is treated as left-hand layout.
 		if (libSave.otherdGet (gmDat.OTHERD_OPT_HAND_L) > 0) {
 			hand_l_obj.SetActive (true);

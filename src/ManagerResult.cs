@@ -74,8 +74,8 @@ public class ManagerResult : gmManager
 		}
 		
 		//もんだいばんごー
-		spr.chgImg(libSprite.searchObj ("font2_num1", ui_tra, false), 55 + (qno / 10 % 10));
-		spr.chgImg(libSprite.searchObj ("font2_num2", ui_tra, false), 55 + (qno % 10));
+		spr.chgImg(libSprite.searchObj ("font2_num1", ui_tra, false), ListSA.GAMEPARTS_FONT2_0 + (qno / 10 % 10));
+		spr.chgImg(libSprite.searchObj ("font2_num2", ui_tra, false), ListSA.GAMEPARTS_FONT2_0 + (qno % 10));
 			
 		//たいむ
 		int mini = gmDat.GTIME_MINUTE (time);
@@ -83,11 +83,11 @@ public class ManagerResult : gmManager
 		// This is drawn as a single digit sprite, so GTIME_MS divided by 10 must stay in 0..9
 		// here. For example, 57 shows 5.
 		int msec = gmDat.GTIME_MS (time) / 10;
-		spr.chgImg(libSprite.searchObj ("font1_tim1", ui_tra, false), 45 + (mini / 10));
-		spr.chgImg(libSprite.searchObj ("font1_tim2", ui_tra, false), 45 + (mini % 10));
-		spr.chgImg(libSprite.searchObj ("font1_tim3", ui_tra, false), 45 + (seco / 10));
-		spr.chgImg(libSprite.searchObj ("font1_tim4", ui_tra, false), 45 + (seco % 10));
-		spr.chgImg(libSprite.searchObj ("font1_tim5", ui_tra, false), 45 + msec);
+		spr.chgImg(libSprite.searchObj ("font1_tim1", ui_tra, false), ListSA.GAMEPARTS_FONT1_0 + (mini / 10));
+		spr.chgImg(libSprite.searchObj ("font1_tim2", ui_tra, false), ListSA.GAMEPARTS_FONT1_0 + (mini % 10));
+		spr.chgImg(libSprite.searchObj ("font1_tim3", ui_tra, false), ListSA.GAMEPARTS_FONT1_0 + (seco / 10));
+		spr.chgImg(libSprite.searchObj ("font1_tim4", ui_tra, false), ListSA.GAMEPARTS_FONT1_0 + (seco % 10));
+		spr.chgImg(libSprite.searchObj ("font1_tim5", ui_tra, false), ListSA.GAMEPARTS_FONT1_0 + msec);
 
 		//まんが
 		Image manga1 = libSprite.searchObj ("manga_1",parentT(), false).GetComponent<Image> ();

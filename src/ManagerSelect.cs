@@ -59,7 +59,7 @@ public class ManagerSelect : gmManager
 
 		page_now = gmDat.qno;
 		// There are 77 puzzles, and page indices wrap within 0..76.
-		page_max = 77;
+		page_max = gmDat.PZL_MAX;
 
 		// The scroll spans 7 slots to the left and 3 to the right, moving in steps of one slot
 		// width.
@@ -134,8 +134,8 @@ public class ManagerSelect : gmManager
 			manga_o_img2 [i].sprite = (Resources.Load (gmDat.mangaDat (pno, true), typeof(Sprite))) as Sprite;
 			manga_n_img [i].sprite = (Resources.Load (gmDat.mangaName (pno), typeof(Sprite))) as Sprite;
 
-			spr.chgImg (manga_o_qno[i,0], 55 + (pno / 10) % 10);
-			spr.chgImg (manga_o_qno[i,1], 55 + (pno / 1) % 10);
+			spr.chgImg (manga_o_qno[i,0], ListSA.GAMEPARTS_FONT2_0 + (pno / 10) % 10);
+			spr.chgImg (manga_o_qno[i,1], ListSA.GAMEPARTS_FONT2_0 + (pno / 1) % 10);
 
 			int tim = gmDat.pzlTimeGet (pno);
 			int mini = gmDat.GTIME_MINUTE (tim);
@@ -151,12 +151,12 @@ public class ManagerSelect : gmManager
 			}
 
 			manga_o_lock [i].SetActive (tim == 0);
-			spr.chgImg(manga_o_time[i,0], 45 + (mini / 10));
-			spr.chgImg(manga_o_time[i,1], 45 + (mini % 10));
-			spr.chgImg(manga_o_time[i,2], 45 + (seco / 10));
-			spr.chgImg(manga_o_time[i,3], 45 + (seco % 10));
+			spr.chgImg(manga_o_time[i,0], ListSA.GAMEPARTS_FONT1_0 + (mini / 10));
+			spr.chgImg(manga_o_time[i,1], ListSA.GAMEPARTS_FONT1_0 + (mini % 10));
+			spr.chgImg(manga_o_time[i,2], ListSA.GAMEPARTS_FONT1_0 + (seco / 10));
+			spr.chgImg(manga_o_time[i,3], ListSA.GAMEPARTS_FONT1_0 + (seco % 10));
 			// The tenths digit, as the play and result screens draw it.
-			spr.chgImg(manga_o_time[i,4], 45 + msec);
+			spr.chgImg(manga_o_time[i,4], ListSA.GAMEPARTS_FONT1_0 + msec);
 
 		}
 	}

@@ -62,15 +62,15 @@ public class ManagerTitle : gmManager
 		spr = new libSprite("img/gameparts" , 64 , parentT() , false );
 
 		//スプライトの入替え
-		spr.chgImg(GameObject.Find(ListObjScene1_Title.OBJ_FONT2_TTL1), 62 );
-		spr.chgImg(GameObject.Find(ListObjScene1_Title.OBJ_FONT2_TTL2) , 62 );
+		spr.chgImg(GameObject.Find(ListObjScene1_Title.OBJ_FONT2_TTL1), ListSA.GAMEPARTS_FONT2_7 );
+		spr.chgImg(GameObject.Find(ListObjScene1_Title.OBJ_FONT2_TTL2) , ListSA.GAMEPARTS_FONT2_7 );
 
 		//クリア数を表示する
 		int n_clrnum = gmDat.pzlClearNum();
-		// The clear count is drawn as two digit sprites starting at index 55. For example, 37
-		// cleared gives 55+3=58 and 55+7=62. Only the tens and units digits are shown.
-		spr.chgImg(GameObject.Find(ListObjScene1_Title.OBJ_FONT2_PLY1), 55+n_clrnum/10 );
-		spr.chgImg(GameObject.Find(ListObjScene1_Title.OBJ_FONT2_PLY2) , 55+n_clrnum%10 );
+		// The clear count is drawn as two FONT2 digit sprites. For example, 37 cleared gives
+		// FONT2_3 and FONT2_7. Only the tens and units digits are shown.
+		spr.chgImg(GameObject.Find(ListObjScene1_Title.OBJ_FONT2_PLY1), ListSA.GAMEPARTS_FONT2_0+n_clrnum/10 );
+		spr.chgImg(GameObject.Find(ListObjScene1_Title.OBJ_FONT2_PLY2) , ListSA.GAMEPARTS_FONT2_0+n_clrnum%10 );
 
 		//ボタンのコライダー設定
 		libSprite.setCollider(btn_obj_set[ (int)TITLE_BTN.play] = GameObject.Find(ListObjScene1_Title.OBJ_BTN_START1)); 

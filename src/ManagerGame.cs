@@ -1632,12 +1632,12 @@ bool touchTempChk(CPoint tp)
 		return false;
 	}
 
-	int stlght = 0;
+	int take_out = 0;
 	CPoint tpc = new CPoint(tp.x - tmpsc_tp.x, tp.y - tmpsc_tp.y);
 	// Sideways movement of 8 or more means the piece is being dragged out of the tray.
 	if(libGame.abs((int)tpc.x) >= 8)
 	{
-		stlght = 1;
+		take_out = 1;
 	}
 	// While vertical movement stays under 16, a countdown of 10 frames runs. When it reaches zero
 	// the touch counts as a long press and also takes the piece out.
@@ -1647,7 +1647,7 @@ bool touchTempChk(CPoint tp)
 		if(tmpsc_ctt <= 0)
 		{
 			// 十分押し続けた場合
-			stlght = 2;
+			take_out = 2;
 		}
 	}
 	else
@@ -1656,7 +1656,7 @@ bool touchTempChk(CPoint tp)
 		return false;
 	}
 
-	if(stlght > 0)
+	if(take_out > 0)
 	{
 		// テンプレートからピースを取り出す
 		int pnb = tmp_pno[tmpsc_tno];
@@ -1668,9 +1668,9 @@ bool touchTempChk(CPoint tp)
 
 		pieceDepthUpper(pnb);
 
-		// A drag out (stlght 1) shows the highlight at once. A long press (stlght 2) animates the
+		// A drag out (take_out 1) shows the highlight at once. A long press (take_out 2) animates the
 		// lift.
-		getActPiece(tp, (stlght!=2));
+		getActPiece(tp, (take_out!=2));
 		return true;
 	}
 	return false;
@@ -1859,9 +1859,9 @@ bool pieceTempAllSet()
 	{
 		// This is a Fisher-Yates shuffle: slot n swaps with a random slot from n to the end.
 		int ra = libGame.rand(PIECE_N_MAX - n) + n;
-		int leto = pieceno_list[n];
+		int swap = pieceno_list[n];
 		pieceno_list[n] = pieceno_list[ra];
-		pieceno_list[ra] = leto;
+		pieceno_list[ra] = swap;
 	}
 
 	int seleno = 0;
@@ -1984,7 +1984,7 @@ void PuzzleCheck()
 		{
 			libGame.log("piece_release"+act_tpno);
 			// くっついたかどうか
-			bool distyuuf = false;
+			bool joined = false;
 			// The clamp runs before the snap test, so the test uses the final drop position.
 			pieceAreaOutChk(act_tpno, act_qc, pos);
 			//隣接しているか都度判定
@@ -1993,7 +1993,7 @@ void PuzzleCheck()
 				libGame.log("piece_qc!! yeah!");
 				picPieceA(act_tpno, 1f);
 
-				distyuuf = true;
+				joined = true;
 				//同じ値のやつを揃える
 				for(int i=0;i<PIECE_N_MAX;i++)
 				{
@@ -2057,7 +2057,7 @@ void PuzzleCheck()
 				return;
 			}
 
-			if(distyuuf)
+			if(joined)
 			{
 				pushParticle(pzl_pos[act_tpno]);
 				gmDat.sePush(gmDat.GMSE.P_KUTTUKU);
@@ -2073,7 +2073,7 @@ void PuzzleCheck()
 			// 最後に再配置していいか判定するbool
 			bool cnc_reset = true;
 			//四隅が揃ったとき
-			if(distyuuf && fixpChk(act_qc))
+			if(joined && fixpChk(act_qc))
 			{
 				if(fix_qpiece != -1)
 				{

@@ -1668,8 +1668,8 @@ bool touchTempChk(CPoint tp)
 
 		pieceDepthUpper(pnb);
 
-		// A drag out (take_out 1) shows the highlight at once. A long press (take_out 2) animates the
-		// lift.
+		// A drag out (take_out 1) shows the highlight at once. A long press (take_out 2)
+		// animates the lift.
 		getActPiece(tp, (take_out!=2));
 		return true;
 	}
